@@ -171,6 +171,7 @@ namespace ResourceTools
             this.C_MainMenu_Exit.Name = "C_MainMenu_Exit";
             this.C_MainMenu_Exit.Size = new System.Drawing.Size(203, 22);
             this.C_MainMenu_Exit.Text = "退出(&X)";
+            this.C_MainMenu_Exit.Click += new System.EventHandler(this.C_MainMenu_Exit_Click);
             // 
             // 策划ToolStripMenuItem
             // 

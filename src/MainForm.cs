@@ -648,11 +648,6 @@ namespace ResourceTools
                                 //检查版本号是否一样
                                 ExcelManager.GetMe().CheckVersion(helper, dbInfo);
 
-                                // This flag is set once and never reset inside the loop. As a
-                                // result, failedCount rises by at most one for the whole run, no
-                                // matter how many sheets fail.
-                                bool isInsertFailed = false;
-
                                 System.Diagnostics.Stopwatch totalSW = new System.Diagnostics.Stopwatch();
                                 totalSW.Start();
                                 // Packs the current time into a month-day-hour-minute integer,
@@ -673,6 +668,9 @@ namespace ResourceTools
                                     ExcelSheetInfo vSheetInfo = vSheets[i];
                                     if (vSheetInfo != null)
                                     {
+                                        // Set by the first failure of this sheet, so each failing
+                                        // table adds one to failedCount.
+                                        bool isInsertFailed = false;
                                         int vRowsEffect = 0;
                                         int vRows = vSheetInfo.DataTable.Rows.Count;
 
@@ -888,6 +886,12 @@ namespace ResourceTools
         {
             // Saves the profile list together with the LastIndex of the last combo selection.
             m_dbConfig.Save();
+        }
+
+        private void C_MainMenu_Exit_Click(object sender, EventArgs e)
+        {
+            // Closing the main window ends the program, and MainForm_FormClosed saves DbConfig.xml.
+            this.Close();
         }
 
         private void C_MainMenu_BaseConfig_Click(object sender, EventArgs e)
