@@ -812,6 +812,7 @@ namespace ResourceTools
                     var length = (int)(fileStream.Length);
                     var data = new byte[length];
                     fileStream.Read(data, 0, length);
+                    fileStream.Close();
                     log.InfoFormat("开始读入res文件【{0}】,数据长度【{1}】", tablename, length);
                     //写入数据
                     {
@@ -830,8 +831,6 @@ namespace ResourceTools
 
                 using (FileStream fileStream = new FileStream(ResFolder + "configGmData" + ".mres", FileMode.Create))
                 {
-                    // Output is written only on the compressed path. With compress false, the file
-                    // is created empty.
                     if (compress)//是否压缩
                     {
                         log.InfoFormat("开始压缩...");
@@ -840,6 +839,11 @@ namespace ResourceTools
                         outStream.Write(outData, 0, outData.Length);
                         outStream.Flush();
                         outStream.Close();
+                    }
+                    else
+                    {
+                        byte[] outData = memoryStream.ToArray();
+                        fileStream.Write(outData, 0, outData.Length);
                     }
 
                     if (whiteList.Count > 0)
