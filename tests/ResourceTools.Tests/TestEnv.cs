@@ -66,6 +66,30 @@ namespace ResourceTools.Tests
             return Parse().Find(v => v.Name == name);
         }
 
+        /// <summary>
+        /// Forgets the singletons, keeping the settings files, so MainForm starts as the program
+        /// does. With a profile, it is saved and selected first.
+        /// </summary>
+        public static MainForm Open(DatabaseInfo profile = null)
+        {
+            if (profile != null)
+            {
+                DatabaseConfig db = (DatabaseConfig)ConfigManager.GetMe().GetConfig(ConfigType.Database);
+                db.DbInfos.Add(profile);
+                db.LastIndex = 0;
+                db.Save();
+            }
+            SetStatic(typeof(ConfigManager), null);
+            SetStatic(typeof(ExcelManager), null);
+
+            MainForm form = new MainForm();
+            IntPtr handle = form.Handle;
+            form.Show();
+            CheckedListBox list = Ui.Get<CheckedListBox>(form, "C_CheckList_Table");
+            Ui.PumpUntil(() => list.Items.Count == 3 && !Ui.Get<Form>(form, "m_frmLoading").Visible);
+            return form;
+        }
+
         private static void SetStatic(Type type, object value)
         {
             type.GetField("m_instance", BindingFlags.NonPublic | BindingFlags.Static).SetValue(null, value);
