@@ -125,6 +125,9 @@ namespace ResourceTools.Tests
             Assert.Equal(new[] { "q_item", "q_monster" }, read.SheetsList);
             Assert.Equal(new[] { "icon", "name" }, read.ResUnderlineMap["q_item"]);
             Assert.Equal(new[] { "drops" }, read.ResUnderlineMap["q_monster"]);
+
+            // The next job reads the same object: the rows load without a restart.
+            Assert.Equal(3, TestEnv.Sheet("q_item").DataTable.Rows.Count);
         }
     }
 }
