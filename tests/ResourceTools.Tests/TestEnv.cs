@@ -40,6 +40,10 @@ namespace ResourceTools.Tests
             SetStatic(typeof(ConfigManager), null);
             SetStatic(typeof(ExcelManager), null);
 
+            if (Folder != null && Directory.Exists(Folder))
+            {
+                Directory.Delete(Folder, true);
+            }
             Folder = Path.Combine(Path.GetTempPath(), "rt-" + Guid.NewGuid().ToString("N")) + "/";
             Directory.CreateDirectory(Folder);
             WriteWorkbooks(Folder);
