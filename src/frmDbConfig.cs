@@ -30,10 +30,7 @@ namespace ResourceTools
 
                 C_TextBox_Title.Text = m_info.Title;
                 C_TextBox_IPAddress.Text = m_info.IPAddress;
-                if (m_info.Port >= C_Numeric_Port.Minimum && m_info.Port <= C_Numeric_Port.Maximum)
-                {
-                    C_Numeric_Port.Value = m_info.Port;
-                }
+                C_Numeric_Port.Value = m_info.Port;
                 C_TextBox_Database.Text = m_info.Database;
                 C_TextBox_Username.Text = m_info.Username;
                 C_TextBox_Password.Text = m_info.Password;
