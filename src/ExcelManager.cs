@@ -85,7 +85,7 @@ namespace ResourceTools
             {
                 result.AddRange(m_hashMap.SelectMany(v => v.Value));
             }
-            else if (m_hashMap.ContainsKey(file))
+            else if (file != null && m_hashMap.ContainsKey(file))
             {
                 result.AddRange(m_hashMap[file]);
             }
@@ -110,11 +110,11 @@ namespace ResourceTools
                 {
                     if (m_hashMap.Count > 0)
                     {
-                        // FileInfo uses reference equality, so Except compares instances and not
-                        // paths. Files listed again from disk do not match the cached keys.
-                        m_hashMap.Keys.Except(fileInfos).ToList().ForEach(v => m_hashMap.Remove(v));
+                        // FileInfo uses reference equality, so the files are matched by their full
+                        // path: a cached file keeps its key and its parsed sheets.
+                        m_hashMap.Keys.Where(v => !fileInfos.Exists(n => n.FullName == v.FullName)).ToList().ForEach(v => m_hashMap.Remove(v));
 
-                        fileInfos.Except(m_hashMap.Keys).ToList().ForEach(v => m_hashMap.Add(v, new List<ExcelSheetInfo>()));
+                        fileInfos.Where(v => !m_hashMap.Keys.Any(n => n.FullName == v.FullName)).ToList().ForEach(v => m_hashMap.Add(v, new List<ExcelSheetInfo>()));
                     }
                     else
                     {
@@ -170,30 +170,33 @@ namespace ResourceTools
                 log.InfoFormat("开始解析【{0}】文件。", fileInfo.Name);
 
                 // FileShare.ReadWrite lets the workbook be read while Excel still has it open.
-                var work = WorkbookFactory.Create(fileInfo.Open(FileMode.Open, FileAccess.Read, FileShare.ReadWrite));
-
-                for (int i = 0; i < work.NumberOfSheets; i++)
+                using (var stream = fileInfo.Open(FileMode.Open, FileAccess.Read, FileShare.ReadWrite))
                 {
-                    var sheet = work.GetSheetAt(i);
-                    
-                    // This is a substring match on the lower-cased name. A filter of "changelog"
-                    // also drops "MyChangelog2".
-                    if (m_basicConfig.FilterSheets.Exists(v => !(sheet.SheetName.Trim().ToLower().IndexOf(v) == -1)))
-                        continue;
+                    var work = WorkbookFactory.Create(stream);
 
-                    // Only the first sheet with a given name in a workbook is kept. Later
-                    // duplicates are logged and skipped.
-                    var sheetInfo = sheetInfoList.Where(v => v.Name == sheet.SheetName).SingleOrDefault();
-                    if (sheetInfo != null)
+                    for (int i = 0; i < work.NumberOfSheets; i++)
                     {
-                        log.WarnFormat("忽略【{0}】的【{1}】表，因为存在相同的表。", fileInfo.Name, sheet.SheetName);
-                        continue;
-                    }
-                    sheetInfo = ParseExcelSheetInfo(sheet);
-                    if (sheetInfo != null)
-                    {
-                        sheetInfo.FileInfo = fileInfo;
-                        sheetInfoList.Add(sheetInfo);
+                        var sheet = work.GetSheetAt(i);
+                    
+                        // This is a substring match on the lower-cased name. A filter of "changelog"
+                        // also drops "MyChangelog2".
+                        if (m_basicConfig.FilterSheets.Exists(v => !(sheet.SheetName.Trim().ToLower().IndexOf(v) == -1)))
+                            continue;
+
+                        // Only the first sheet with a given name in a workbook is kept. Later
+                        // duplicates are logged and skipped.
+                        var sheetInfo = sheetInfoList.Where(v => v.Name == sheet.SheetName).SingleOrDefault();
+                        if (sheetInfo != null)
+                        {
+                            log.WarnFormat("忽略【{0}】的【{1}】表，因为存在相同的表。", fileInfo.Name, sheet.SheetName);
+                            continue;
+                        }
+                        sheetInfo = ParseExcelSheetInfo(sheet);
+                        if (sheetInfo != null)
+                        {
+                            sheetInfo.FileInfo = fileInfo;
+                            sheetInfoList.Add(sheetInfo);
+                        }
                     }
                 }
             }
@@ -233,8 +236,10 @@ namespace ResourceTools
                     // int.
                     rowThree = sheet.CreateRow(2);
                 }
-                var rowFour = sheet.GetRow(3);
-                var rowFive = sheet.GetRow(4);
+                // Empty explanation rows are created empty as well, so the explanations fall back
+                // to the sheet and column names.
+                var rowFour = sheet.GetRow(3) ?? sheet.CreateRow(3);
+                var rowFive = sheet.GetRow(4) ?? sheet.CreateRow(4);
 
                 var cellExplain = rowFour.GetCell(0, MissingCellPolicy.CREATE_NULL_AS_BLANK);
                 var cellDisorder = rowFour.GetCell(1, MissingCellPolicy.CREATE_NULL_AS_BLANK);
@@ -600,10 +605,9 @@ namespace ResourceTools
                 }
                 else
                 {
-                    // When global disorder is on, a copy is reordered, so the cached sheet keeps
-                    // its order. With only the per-sheet flag set, DisorderDataTable changes the
-                    // cached table itself.
-                    dataTable = m_basicConfig.IsDisorder ? info.DataTable.Copy() : info.DataTable;
+                    // When global disorder or the sheet's own flag is on, a copy is reordered, so
+                    // the cached sheet keeps its order.
+                    dataTable = m_basicConfig.IsDisorder || info.IsDisorder ? info.DataTable.Copy() : info.DataTable;
                 }
 
 
@@ -917,7 +921,7 @@ namespace ResourceTools
                     }
                     else
                     {
-                        dataTable = m_basicConfig.IsDisorder ? info.DataTable.Copy() : info.DataTable;
+                        dataTable = m_basicConfig.IsDisorder || info.IsDisorder ? info.DataTable.Copy() : info.DataTable;
                     }
 
 

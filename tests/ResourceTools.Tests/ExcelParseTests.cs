@@ -1,5 +1,8 @@
 using System.Collections.Generic;
+using System.IO;
 using System.Linq;
+using NPOI.SS.UserModel;
+using NPOI.XSSF.UserModel;
 using ResourceTools;
 using Xunit;
 
@@ -36,6 +39,42 @@ namespace ResourceTools.Tests
             Assert.Equal(typeof(long), monster.DataTable.Columns["hp"].DataType);
             Assert.Equal("text", monster.DataFieldType["name"].Name);
             Assert.Equal("史莱姆", monster.DataTable.Rows[0]["name"]);
+        }
+
+        [Fact]
+        public void ListingTheFolderAgainKeepsTheParsedSheets()
+        {
+            TestEnv.Reset();
+            Assert.Empty(ExcelManager.GetMe().GetSheetInfos(null));
+
+            TestEnv.Parse();
+            ExcelManager.GetMe().LoadFileInfos();
+
+            Assert.Equal(2, ExcelManager.GetMe().GetAllFileInfos().Count);
+            Assert.Equal(2, ExcelManager.GetMe().GetSheetInfos(null).Count);
+        }
+
+        [Fact]
+        public void ASheetWithoutExplanationRowsStillParses()
+        {
+            TestEnv.Reset();
+            IWorkbook book = new XSSFWorkbook();
+            ISheet sheet = book.CreateSheet("q_plain");
+            sheet.CreateRow(0).CreateCell(0).SetCellValue(1);
+            sheet.CreateRow(1).CreateCell(0).SetCellValue("id");
+            sheet.CreateRow(2).CreateCell(0).SetCellValue("int");
+            sheet.CreateRow(5).CreateCell(0).SetCellValue(7);
+            sheet.CreateRow(6).CreateCell(0).SetCellValue(8);
+            using (FileStream stream = File.Create(TestEnv.Folder + "plain.xlsx"))
+            {
+                book.Write(stream);
+            }
+
+            ExcelSheetInfo plain = TestEnv.Sheet("q_plain");
+
+            Assert.Equal("q_plain", plain.Explain);
+            Assert.Equal("id", plain.DataFieldType["id"].Explain);
+            Assert.Equal(new[] { 7, 8 }, plain.DataTable.Rows.Cast<System.Data.DataRow>().Select(v => (int)v["id"]));
         }
 
         [Fact]

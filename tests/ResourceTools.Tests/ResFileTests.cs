@@ -111,6 +111,7 @@ namespace ResourceTools.Tests
             string[] names = { "id", "name", "hp", "drops" };
             IEnumerable<string> expected = names.OrderBy(v => Crc(v + monster.Version));
             Assert.Equal(expected, new ResReader(Res(basic, "q_monster.res")).Header().Select(v => v.Substring(2)));
+            Assert.Equal(names, monster.DataTable.Columns.Cast<System.Data.DataColumn>().Select(v => v.ColumnName));
 
             // IsDisorder with CRC32 shuffles every sheet by name and seed, and leaves the sheet's
             // own table as it was.
@@ -160,6 +161,7 @@ namespace ResourceTools.Tests
 
             Assert.Equal(2, ExcelManager.GetMe().CreateResChunkFile(sheets, TestEnv.Db()));
             byte[] plain = Res(basic, "configGmData.mres");
+            Assert.Equal("id", sheets[1].DataTable.Columns[0].ColumnName);
             basic.IsResEncrypt = true;
             Assert.Equal(2, ExcelManager.GetMe().CreateResChunkFile(sheets, TestEnv.Db()));
             byte[] encrypted = Res(basic, "configGmData.mres");
