@@ -337,6 +337,7 @@ namespace ResourceTools
             {
                 frmData frm = new frmData(vSheetInfo);
                 frm.ShowDialog();
+                frm.Dispose();
             }
         }
 
@@ -646,7 +647,20 @@ namespace ResourceTools
                                 }
 
                                 //检查版本号是否一样
-                                ExcelManager.GetMe().CheckVersion(helper, dbInfo);
+                                try
+                                {
+                                    ExcelManager.GetMe().CheckVersion(helper, dbInfo);
+                                }
+                                catch (Exception ex)
+                                {
+                                    // Without the version table no sheet is imported, so each
+                                    // counts as failed, and the connection is released.
+                                    failedCount = vSheets.Count;
+                                    log.Fatal("检查版本表失败。");
+                                    log.Error(ex.Message);
+                                    helper.Dispose();
+                                    return;
+                                }
 
                                 System.Diagnostics.Stopwatch totalSW = new System.Diagnostics.Stopwatch();
                                 totalSW.Start();
@@ -674,33 +688,35 @@ namespace ResourceTools
                                         int vRowsEffect = 0;
                                         int vRows = vSheetInfo.DataTable.Rows.Count;
 
-                                        //增加或更新版本信息
-                                        if (m_versions.ContainsKey(vSheetInfo.Name))
-                                        {
-                                            // Remove followed by Add replaces the stored value for
-                                            // this sheet name.
-                                            m_versions.Remove(vSheetInfo.Name);
-                                            m_versions.Add(vSheetInfo.Name, version);
-
-                                            // The table and field names come from the selected
-                                            // DatabaseInfo, and the sheet name is inserted as a
-                                            // string literal. Each one goes through the escape
-                                            // helpers before being spliced into the SQL.
-                                            helper.ExecuteNonQuery(string.Format("UPDATE `{0}` SET `{1}`={2} WHERE `{3}` = '{4}'", EscapeSqlIdentifier(dbInfo.VersionInfo.TableName), EscapeSqlIdentifier(dbInfo.VersionInfo.IntValueField), version, EscapeSqlIdentifier(dbInfo.VersionInfo.TableField), EscapeSqlString(vSheetInfo.Name)));
-                                        }
-                                        else
-                                        {
-                                            m_versions.Add(vSheetInfo.Name, version);
-                                            // This INSERT lists no columns. It relies on the
-                                            // version table having exactly three columns in the
-                                            // order name, integer version, text.
-                                            helper.ExecuteNonQuery(string.Format("INSERT INTO `{0}` VALUES ('{1}', {2}, '')", EscapeSqlIdentifier(dbInfo.VersionInfo.TableName), EscapeSqlString(vSheetInfo.Name), version));
-
-                                            this.log.InfoFormat("插入新的版本数据({0}:{1})。", vSheetInfo.Name, version);
-                                        }
-
+                                        // A failing version write counts this table as
+                                        // failed, and the next sheet is still imported.
                                         try
                                         {
+                                            //增加或更新版本信息
+                                            if (m_versions.ContainsKey(vSheetInfo.Name))
+                                            {
+                                                // Remove followed by Add replaces the stored value for
+                                                // this sheet name.
+                                                m_versions.Remove(vSheetInfo.Name);
+                                                m_versions.Add(vSheetInfo.Name, version);
+
+                                                // The table and field names come from the selected
+                                                // DatabaseInfo, and the sheet name is inserted as a
+                                                // string literal. Each one goes through the escape
+                                                // helpers before being spliced into the SQL.
+                                                helper.ExecuteNonQuery(string.Format("UPDATE `{0}` SET `{1}`={2} WHERE `{3}` = '{4}'", EscapeSqlIdentifier(dbInfo.VersionInfo.TableName), EscapeSqlIdentifier(dbInfo.VersionInfo.IntValueField), version, EscapeSqlIdentifier(dbInfo.VersionInfo.TableField), EscapeSqlString(vSheetInfo.Name)));
+                                            }
+                                            else
+                                            {
+                                                m_versions.Add(vSheetInfo.Name, version);
+                                                // This INSERT lists no columns. It relies on the
+                                                // version table having exactly three columns in the
+                                                // order name, integer version, text.
+                                                helper.ExecuteNonQuery(string.Format("INSERT INTO `{0}` VALUES ('{1}', {2}, '')", EscapeSqlIdentifier(dbInfo.VersionInfo.TableName), EscapeSqlString(vSheetInfo.Name), version));
+
+                                                this.log.InfoFormat("插入新的版本数据({0}:{1})。", vSheetInfo.Name, version);
+                                            }
+
                                             //删除表数据
                                             helper.ExecuteNonQuery(string.Format("DELETE FROM `{0}`;", EscapeSqlIdentifier(vSheetInfo.Name)));
 #region Insert语句
@@ -712,11 +728,13 @@ namespace ResourceTools
                                                 // the whole statement, which falls into the catch
                                                 // below.
                                                 StringBuilder vInsertSql = new StringBuilder(string.Format("INSERT INTO `{0}` VALUES ", EscapeSqlIdentifier(vSheetInfo.Name)));
+                                                List<MySql.Data.MySqlClient.MySqlParameter> vParameters = new List<MySql.Data.MySqlClient.MySqlParameter>();
 
                                                 for (int r = 0; r < vRows; r++)
                                                 {
                                                     ResourceTools.Template.MySqlInsertData vTemplate = new Template.MySqlInsertData();
                                                     vTemplate.SetDataRow(vSheetInfo.DataTable.Rows[r]);
+                                                    vTemplate.SetParameters(vParameters);
                                                     vInsertSql.Append(vTemplate.TransformText() + ",");
                                                 }
 
@@ -731,7 +749,7 @@ namespace ResourceTools
                                                     sw.Start();
 
                                                     string sql = vInsertSql.ToString();
-                                                    vRowsEffect = helper.ExecuteNonQuery(sql);
+                                                    vRowsEffect = helper.ExecuteNonQuery(sql, vParameters.ToArray());
 
                                                     // The affected-row count is cross-checked against
                                                     // the actual table row count. A mismatch is logged
@@ -776,7 +794,7 @@ namespace ResourceTools
                                 }
 
                                 totalSW.Stop();
-                                timeTick = totalSW.ElapsedTicks;
+                                timeTick = totalSW.Elapsed.Ticks;
 
                                 helper.Dispose();
                             }).BeginInvoke((IAsyncResult ar) =>

@@ -46,11 +46,13 @@ namespace ResourceTools
         /// 执行SQL语句
         /// </summary>
         /// <param name="commandText"></param>
+        /// <param name="parameters">the values of the @names in commandText</param>
         /// <returns></returns>
-        public int ExecuteNonQuery(string commandText)
+        public int ExecuteNonQuery(string commandText, params MySqlParameter[] parameters)
         {
             MySqlCommand command = new MySqlCommand(commandText, m_conn);
             command.CommandType = CommandType.Text;
+            command.Parameters.AddRange(parameters);
             return command.ExecuteNonQuery();
         }
 
@@ -109,8 +111,8 @@ namespace ResourceTools
         }
         private bool m_isDispose;
         /// <summary>
-        /// The connection is closed only while it is open, so the disposed flag stays false for a
-        /// connection that was never open or has already closed.
+        /// The connection is closed while it is open, and disposed in any state, also after it
+        /// has dropped.
         /// </summary>
         public void Dispose(bool dispose)
         {
@@ -119,10 +121,10 @@ namespace ResourceTools
                 if (m_conn.State == ConnectionState.Open)
                 {
                     m_conn.Close();
-                    m_conn.Dispose();
-
-                    m_isDispose = true;
                 }
+                m_conn.Dispose();
+
+                m_isDispose = true;
             }
         }
 

@@ -36,25 +36,15 @@ this.Write("(");
             #line hidden
             
             #line 11 "MySqlInsertData.tt"
-this.Write("'");
-            
-            #line default
-            #line hidden
-            
-            #line 11 "MySqlInsertData.tt"
-this.Write(this.ToStringHelper.ToStringWithCulture(dr[c].ToString().Replace("'","''")));
-            
-            #line default
-            #line hidden
-            
-            #line 11 "MySqlInsertData.tt"
-this.Write("'");
+this.Write(this.AddParameter(dr[c].ToString()));
             
             #line default
             #line hidden
             
             #line 11 "MySqlInsertData.tt"
  
+		}else if(dr[c] is DBNull || dr[c] is DateTime){ 
+this.Write(this.AddParameter(dr[c]));
 		}else{ 
 
             #line default
@@ -104,7 +94,22 @@ this.Write(")");
         {
         	this.dr = dr;
         }
+        /// <summary>
+        /// Text, empty cells and dates go into the statement as parameters of this list, which
+        /// every row of one INSERT shares, so their names stay unique: @p0, @p1, ...
+        /// </summary>
+        public void SetParameters(System.Collections.Generic.List<MySql.Data.MySqlClient.MySqlParameter> parameters)
+        {
+        	this.parameters = parameters;
+        }
+        private string AddParameter(object value)
+        {
+        	string name = "@p" + parameters.Count;
+        	parameters.Add(new MySql.Data.MySqlClient.MySqlParameter(name, value));
+        	return name;
+        }
         private System.Data.DataRow dr;
+        private System.Collections.Generic.List<MySql.Data.MySqlClient.MySqlParameter> parameters;
     }
         
     

@@ -69,6 +69,9 @@ namespace ResourceTools.Tests
             using (MainForm form = OpenWithCleanDatabase())
             {
                 RunMenu(form, "C_MainMenu_Scheme_CreateTable", "表结构生成完毕");
+                // A res file of the sheet marked 乱序 leaves the column order that the import uses.
+                Assert.True(ExcelManager.GetMe().CreateResFile(ExcelManager.GetMe().GetSheetInfos(null).Single(v => v.Name == "q_monster"), TestEnv.Db()));
+                ExcelManager.GetMe().GetSheetInfos(null).Single(v => v.Name == "q_item").DataTable.Rows[2]["name"] = "C:\\盾's\\";
                 string first = RunMenu(form, "C_MainMenu_Scheme_InsertData", "表数据导入完毕");
                 Assert.Equal(2, Regex.Matches(first, "插入新的版本数据").Count);
                 Assert.Contains("其中有 0 张表有数据导入失败", first);
@@ -77,6 +80,7 @@ namespace ResourceTools.Tests
                 Assert.Equal(3, items.Rows.Count);
                 Assert.Equal("木剑", items.Rows[0]["name"]);
                 Assert.Equal(99999999999L, Convert.ToInt64(items.Rows[2]["price"]));
+                Assert.Equal("C:\\盾's\\", items.Rows[2]["name"]);
                 Assert.Equal("哥布林", Query("SELECT `name` FROM `q_monster` WHERE `id` = 11").Rows[0][0]);
 
                 using (MySqlHelper helper = MySqlHelper.Create(TestEnv.Db()))
@@ -100,6 +104,28 @@ namespace ResourceTools.Tests
                 string log = RunMenu(form, "C_MainMenu_Scheme_InsertData", "表数据导入完毕");
 
                 Assert.Contains("【q_item】表导入失败", log);
+                Assert.Contains("【q_monster】表导入失败", log);
+                Assert.Contains("选择 2 张表，其中有 2 张表有数据导入失败", log);
+            }
+
+            // A version table of another layout fails each table, or the whole import when it
+            // cannot be read, and the summary says so.
+            using (MySqlHelper helper = MySqlHelper.Create(TestEnv.Db()))
+            {
+                helper.ExecuteNonQuery("DROP TABLE `q_version`; CREATE TABLE `q_version` (`q_tablename` varchar(100) PRIMARY KEY, `q_int_value` varchar(20)); INSERT INTO `q_version` VALUES ('q_item', 'x')");
+            }
+            using (MainForm form = TestEnv.Open())
+            {
+                Ui.Get<CheckedListBox>(form, "C_CheckList_Table").SetItemChecked(0, true);
+                string log = RunMenu(form, "C_MainMenu_Scheme_InsertData", "表数据导入完毕");
+                Assert.Contains("检查版本表失败", log);
+                Assert.Contains("选择 2 张表，其中有 2 张表有数据导入失败", log);
+
+                using (MySqlHelper helper = MySqlHelper.Create(TestEnv.Db()))
+                {
+                    helper.ExecuteNonQuery("DELETE FROM `q_version`");
+                }
+                log = RunMenu(form, "C_MainMenu_Scheme_InsertData", "表数据导入完毕");
                 Assert.Contains("【q_monster】表导入失败", log);
                 Assert.Contains("选择 2 张表，其中有 2 张表有数据导入失败", log);
             }
