@@ -65,10 +65,9 @@ namespace ResourceTools
             // being generated.
             m_sheetList.ForEach(sheet =>
             {
-                // With the global shuffle setting on, the shuffle works on a copy so the sheet's
-                // own table keeps its row order. A sheet forced to shuffle on its own has its
-                // original table reordered in place.
-                DataTable worksheetData = m_basicConfig.IsDisorder ? sheet.DataTable.Copy() : sheet.DataTable;
+                // With the global shuffle setting or the sheet's own flag on, the shuffle works on
+                // a copy so the sheet's own table keeps its column order.
+                DataTable worksheetData = m_basicConfig.IsDisorder || sheet.IsDisorder ? sheet.DataTable.Copy() : sheet.DataTable;
 
                 try
                 {

@@ -279,6 +279,7 @@ namespace ResourceTools
             }
 
             XmlNodeList list = mappersNode.SelectNodes("mapper");
+            m_classList.Clear();
             // The dot in the pattern matches any character, and the package path is not escaped.
             // Example: BasicPackage "com.game" gives "com/game/sqlmap/(\w+).xml", so
             // "com/game/sqlmap/Item.xml" yields "Item".
@@ -382,9 +383,9 @@ namespace ResourceTools
             m_dbConfigDoc = new XmlDocument();
             m_dbConfigDoc.AppendChild(m_dbConfigDoc.CreateXmlDeclaration("1.0", "utf-8", null));
             m_dbConfigDoc.AppendChild(m_dbConfigDoc.CreateDocumentType(
-                "mapper",
-                "-//ibatis.apache.org//DTD Mapper 3.0//EN",
-                "http://ibatis.apache.org/dtd/ibatis-3-mapper.dtd",
+                "configuration",
+                "-//ibatis.apache.org//DTD Config 3.0//EN",
+                "http://ibatis.apache.org/dtd/ibatis-3-config.dtd",
                 null));
             XmlElement root = m_dbConfigDoc.CreateElement("configuration");
             m_dbConfigDoc.AppendChild(root);//插入根节点
@@ -572,6 +573,10 @@ namespace ResourceTools
                 beanTemplate.ParseDataField(sheet.DataTable);
                 string textValue = beanTemplate.TransformText();
                 SaveFile(m_genInfo.BasicPackage.Replace('.', '\\') + "\\bean\\", className + "Bean.java", textValue);
+                if (!m_isRevise)
+                {
+                    return;
+                }
 
                 //生成ReviseBean
                 JavaDataReviseBeanTemplate reviseBeanTemplate = new JavaDataReviseBeanTemplate();
@@ -654,9 +659,9 @@ namespace ResourceTools
                 reviseContainerTemplate.SetParameter(dic);
 
                 string textValueOfRevise = reviseContainerTemplate.TransformText();
-                // Only the revise-container text is saved; the plain container template is set up
-                // and parsed but is never rendered here.
-                SaveFile(m_genInfo.BasicPackage.Replace('.', '\\') + "\\container\\", className + "Container.java", textValueOfRevise);
+                // With revise on, the revise-container text is saved as the container; without it,
+                // the plain container, which uses the plain bean.
+                SaveFile(m_genInfo.BasicPackage.Replace('.', '\\') + "\\container\\", className + "Container.java", m_isRevise ? textValueOfRevise : containerTemplate.TransformText());
             });
         }
 
@@ -820,8 +825,10 @@ namespace ResourceTools
 
                 XmlReaderSettings settings = new XmlReaderSettings();
                 settings.IgnoreComments = true;//忽略配置文件中的注释
-                XmlReader reader = XmlReader.Create(path, settings);
-                xmlDoc.Load(reader);
+                using (XmlReader reader = XmlReader.Create(path, settings))
+                {
+                    xmlDoc.Load(reader);
+                }
 
                 XmlNode root = xmlDoc.SelectSingleNode("custom_class");
                 XmlNodeList elemList = root.ChildNodes;

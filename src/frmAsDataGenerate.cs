@@ -186,7 +186,7 @@ namespace ResourceTools
                     {
                         // Every text box, including both import lists, must contain non-blank text
                         // before saving.
-                        if (n.Text.Trim().Equals(""))
+                        if (validate && n.Text.Trim().Equals(""))
                         {
                             MessageBox.Show("保存失败，请正确设置相关信息。");
                             validate = false;
@@ -254,7 +254,7 @@ namespace ResourceTools
                     {
                         // Generation requires the same non-blank text boxes as saving. It uses
                         // m_info as last loaded or saved, not unsaved edits in the form.
-                        if (n.Text.Trim().Equals(""))
+                        if (validate && n.Text.Trim().Equals(""))
                         {
                             MessageBox.Show("请正确设置相关信息后在进行生成操作。");
                             validate = false;
@@ -337,6 +337,7 @@ namespace ResourceTools
                     C_ComboBox_Config.SelectedIndex = C_ComboBox_Config.Items.Add(info);
                 }
             }
+            dialog.Dispose();
         }
 
         /// <summary>
@@ -381,7 +382,7 @@ namespace ResourceTools
             {
                 if (m_config.Info.Exists((v) =>
                 {
-                    return v.Caption.Equals(dialog.TextValue);
+                    return v != m_info && v.Caption.Equals(dialog.TextValue);
                 }))
                 {
                     MessageBox.Show("已存在相同的配制信息。");
@@ -389,6 +390,7 @@ namespace ResourceTools
                 else
                 {
                     m_info.Caption = dialog.TextValue;
+                    m_config.Save();
                     //先保存idx
                     int idx = C_ComboBox_Config.SelectedIndex;
                     // Removing and reinserting the same object at the same position makes the
@@ -398,6 +400,7 @@ namespace ResourceTools
                     C_ComboBox_Config.SelectedIndex = idx;
                 }
             }
+            dialog.Dispose();
         }
 
     }

@@ -66,6 +66,9 @@ namespace ResourceTools
             // the text boxes. The TextChanged hooks are attached only after this, so the initial
             // load does not enable the Save button.
             C_ComboBox_Config.SelectedIndex = m_config.LastIndex;
+            // The overlap check box is hooked in InitializeComponent, so its change on this load
+            // is undone here.
+            C_Button_Save.Enabled = false;
 
             // The delegate is declared as null first so the lambda can call itself while walking
             // nested containers. Only TextBox controls are hooked, and the walk does not descend
@@ -211,8 +214,9 @@ namespace ResourceTools
                     if (t != null)
                     {
                         // A box holding only whitespace counts as blank. The break stops scanning
-                        // only the container being walked at that point.
-                        if (t.Text.Trim().Equals(""))
+                        // only the container being walked at that point, so the message is shown
+                        // only while validate still holds.
+                        if (validate && t.Text.Trim().Equals(""))
                         {
                             MessageBox.Show("保存失败，请正确设置相关信息。");
                             validate = false;
@@ -267,7 +271,7 @@ namespace ResourceTools
 
                     if (t != null)
                     {
-                        if (t.Text.Trim().Equals(""))
+                        if (validate && t.Text.Trim().Equals(""))
                         {
                             MessageBox.Show("请正确设置相关信息后在进行生成操作。");
                             validate = false;
@@ -363,6 +367,7 @@ namespace ResourceTools
                 }))
                 {
                     MessageBox.Show("已存在相同的配制信息。");
+                    f.Dispose();
 
                     return;
                 }
@@ -380,6 +385,7 @@ namespace ResourceTools
                 // the controls.
                 C_ComboBox_Config.SelectedIndex = C_ComboBox_Config.Items.Add(info);
             }
+            f.Dispose();
         }
         #endregion
 
@@ -425,16 +431,17 @@ namespace ResourceTools
             {
                 if (m_config.Info.Exists((v) =>
                 {
-                    return v.Caption.Equals(f.TextValue);
+                    return v != m_info && v.Caption.Equals(f.TextValue);
                 }))
                 {
                     MessageBox.Show("已存在相同的配制信息。");
+                    f.Dispose();
 
                     return;
                 }
 
-                // The new caption is only written to disk by a later save, add or delete.
                 m_info.Caption = f.TextValue;
+                m_config.Save();
 
                 int idx = C_ComboBox_Config.SelectedIndex;
 
@@ -446,6 +453,7 @@ namespace ResourceTools
 
                 C_ComboBox_Config.SelectedIndex = idx;
             }
+            f.Dispose();
         }
         #endregion
 

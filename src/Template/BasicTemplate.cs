@@ -205,10 +205,11 @@ namespace ResourceTools.Template
                         }
                         String[] content = item.Caption.Substring(i + 1, item.Caption.Length - i - 1).Split('_');
                         dataField.needPreParse = true;
-                        needToPreParse = true;
                         dataField.parseType = content[0];
                         dataField.parseClass = content[1];
                         customClasses.Add(dataField.parseClass);
+                        // Set once the class part is read, so a marker without one leaves it off.
+                        needToPreParse = true;
                         if (dataField.parseType == "List")
                         {
                             dataField.reviseKeywords = String.Format("List<{0}>", dataField.parseClass);

@@ -206,7 +206,9 @@ this.Write("Container();\r\n");
             #line hidden
             
             #line 44 "JavaDataManagerTemplate.tt"
-this.Write("\r\n    public DataManager() {\r\n");
+this.Write("\r\n    public ");
+this.Write(this.ToStringHelper.ToStringWithCulture(className));
+this.Write("() {\r\n");
             
             #line default
             #line hidden

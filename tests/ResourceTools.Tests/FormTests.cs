@@ -94,6 +94,51 @@ namespace ResourceTools.Tests
         }
 
         [Fact]
+        public void AJobThatEndsBeforeTheWaitFormShowsClosesItOnShow()
+        {
+            using (frmLoading loading = new frmLoading())
+            {
+                loading.Close();
+                System.Windows.Forms.Timer timer = new System.Windows.Forms.Timer { Interval = 3000 };
+                timer.Tick += (s, e) => ((Form)loading).Close();
+                timer.Start();
+                System.DateTime start = System.DateTime.Now;
+                loading.ShowDialog();
+                timer.Dispose();
+
+                Assert.True(System.DateTime.Now - start < System.TimeSpan.FromSeconds(2));
+            }
+        }
+
+        [Fact]
+        public void ARenamedAsSetupIsSaved()
+        {
+            TestEnv.Reset();
+            using (frmAsDataGenerate form = new frmAsDataGenerate(TestEnv.Parse()))
+            {
+                form.Show();
+                Ui.Pump(100);
+                System.Windows.Forms.Timer timer = new System.Windows.Forms.Timer { Interval = 50 };
+                timer.Tick += (s, e) =>
+                {
+                    frmAdd add = Application.OpenForms.OfType<frmAdd>().FirstOrDefault(v => v.Visible);
+                    if (add != null)
+                    {
+                        Find<TextBox>(add, "C_TextBox_Text").Text = "新标题";
+                        Ui.Call(add, "C_Button_OK_Click");
+                    }
+                };
+                timer.Start();
+                Ui.Call(form, "C_Button_UpdateConfig_Click");
+                timer.Dispose();
+            }
+
+            ConfigManager again = new ConfigManager();
+            again.Init();
+            Assert.Equal("新标题", ((AsDataGenerateConfig)again.GetConfig(ConfigType.AsDataGenerate)).Info.Single().Caption);
+        }
+
+        [Fact]
         public void BasicConfigFormWritesTheSettingsThatConfigManagerReadsBack()
         {
             TestEnv.Reset(loadData: false);

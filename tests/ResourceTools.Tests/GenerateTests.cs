@@ -21,7 +21,7 @@ namespace ResourceTools.Tests
             };
         }
 
-        private static void RunJava(JavaDataGenerateInfo setup, System.EventHandler<HintEventArgs> hint = null)
+        private static JavaDataGenerateManager RunJava(JavaDataGenerateInfo setup, System.EventHandler<HintEventArgs> hint = null)
         {
             JavaDataGenerateManager manager = new JavaDataGenerateManager(setup);
             if (hint != null)
@@ -31,23 +31,32 @@ namespace ResourceTools.Tests
             manager.SetGenerateBean(true);
             manager.SetGenerateContainer(true);
             manager.SetGenerateDAO(true);
+            manager.SetGenerateRevise(true);
             manager.SetSheetInfoList(TestEnv.Parse());
             manager.Start();
+            return manager;
         }
 
         [Fact]
         public void JavaRunWritesConfigSqlmapManagerBeanContainerAndDao()
         {
             TestEnv.Reset();
-            RunJava(JavaSetup());
+            JavaDataGenerateInfo setup = JavaSetup();
+            setup.DataManager = "com.game.data.manager.GameData";
+            // A second start of the same run lists each table once in the manager.
+            RunJava(setup).Start();
 
             string config = File.ReadAllText(TestEnv.Folder + "data-config.xml");
+            Assert.Contains("<!DOCTYPE configuration PUBLIC \"-//ibatis.apache.org//DTD Config 3.0//EN\" \"http://ibatis.apache.org/dtd/ibatis-3-config.dtd\"", config);
             Assert.Contains("<mapper resource=\"com/game/data/sqlmap/q_item.xml\" />", config);
             Assert.Contains("jdbc:mysql://127.0.0.1:3306/game_data?autoReconnect=true", config);
             string src = TestEnv.Folder + "java/src/com/game/data/";
             Assert.Contains("<result column=\"icon\" property=\"icon\" jdbcType=\"VARCHAR\" />", File.ReadAllText(src + "sqlmap/q_item.xml"));
             Assert.Contains("jdbcType=\"LONGVARCHAR\"", File.ReadAllText(src + "sqlmap/q_monster.xml"));
-            Assert.Contains("Q_monster", File.ReadAllText(src + "manager/DataManager.java"));
+            string manager = File.ReadAllText(src + "manager/GameData.java");
+            Assert.Contains("public class GameData {", manager);
+            Assert.Contains("public GameData() {", manager);
+            Assert.Contains("q_monsterContainer.load();", manager);
             Assert.Contains("private long price;", File.ReadAllText(src + "bean/Q_itemBean.java"));
             Assert.Contains("List<Drop> drops_revise", File.ReadAllText(src + "revise_bean/Q_monsterReviseBean.java"));
             Assert.Contains("Q_itemContainer", File.ReadAllText(src + "container/Q_itemContainer.java"));
