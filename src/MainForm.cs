@@ -12,6 +12,7 @@ using XSot.Common.Log;
 using log4net;
 using log4net.Core;
 using System.Drawing;
+using MySql.Data.MySqlClient;
 
 namespace ResourceTools
 {
@@ -695,23 +696,24 @@ namespace ResourceTools
                                             //增加或更新版本信息
                                             if (m_versions.ContainsKey(vSheetInfo.Name))
                                             {
-                                                // Remove followed by Add replaces the stored value for
-                                                // this sheet name.
+                                                // Remove followed by Add replaces the stored
+                                                // value for this sheet name.
                                                 m_versions.Remove(vSheetInfo.Name);
                                                 m_versions.Add(vSheetInfo.Name, version);
 
-                                                // The table and field names come from the selected
-                                                // DatabaseInfo, and the sheet name is inserted as a
-                                                // string literal. Each one goes through the escape
-                                                // helpers before being spliced into the SQL.
+                                                // The table and field names come from the
+                                                // selected DatabaseInfo, and the sheet name is
+                                                // inserted as a string literal. Each one goes
+                                                // through the escape helpers before being
+                                                // spliced into the SQL.
                                                 helper.ExecuteNonQuery(string.Format("UPDATE `{0}` SET `{1}`={2} WHERE `{3}` = '{4}'", EscapeSqlIdentifier(dbInfo.VersionInfo.TableName), EscapeSqlIdentifier(dbInfo.VersionInfo.IntValueField), version, EscapeSqlIdentifier(dbInfo.VersionInfo.TableField), EscapeSqlString(vSheetInfo.Name)));
                                             }
                                             else
                                             {
                                                 m_versions.Add(vSheetInfo.Name, version);
-                                                // This INSERT lists no columns. It relies on the
-                                                // version table having exactly three columns in the
-                                                // order name, integer version, text.
+                                                // This INSERT lists no columns. It relies on
+                                                // the version table having exactly three columns
+                                                // in the order name, integer version, text.
                                                 helper.ExecuteNonQuery(string.Format("INSERT INTO `{0}` VALUES ('{1}', {2}, '')", EscapeSqlIdentifier(dbInfo.VersionInfo.TableName), EscapeSqlString(vSheetInfo.Name), version));
 
                                                 this.log.InfoFormat("插入新的版本数据({0}:{1})。", vSheetInfo.Name, version);
@@ -728,7 +730,7 @@ namespace ResourceTools
                                                 // the whole statement, which falls into the catch
                                                 // below.
                                                 StringBuilder vInsertSql = new StringBuilder(string.Format("INSERT INTO `{0}` VALUES ", EscapeSqlIdentifier(vSheetInfo.Name)));
-                                                List<MySql.Data.MySqlClient.MySqlParameter> vParameters = new List<MySql.Data.MySqlClient.MySqlParameter>();
+                                                List<MySqlParameter> vParameters = new List<MySqlParameter>();
 
                                                 for (int r = 0; r < vRows; r++)
                                                 {

@@ -3,6 +3,8 @@
 namespace ResourceTools.Template
 {
     using System;
+    using System.Collections.Generic;
+    using MySql.Data.MySqlClient;
     
     /// <summary>
     /// Class to produce the template output
@@ -98,18 +100,18 @@ this.Write(")");
         /// Text, empty cells and dates go into the statement as parameters of this list, which
         /// every row of one INSERT shares, so their names stay unique: @p0, @p1, ...
         /// </summary>
-        public void SetParameters(System.Collections.Generic.List<MySql.Data.MySqlClient.MySqlParameter> parameters)
+        public void SetParameters(List<MySqlParameter> parameters)
         {
         	this.parameters = parameters;
         }
         private string AddParameter(object value)
         {
         	string name = "@p" + parameters.Count;
-        	parameters.Add(new MySql.Data.MySqlClient.MySqlParameter(name, value));
+        	parameters.Add(new MySqlParameter(name, value));
         	return name;
         }
         private System.Data.DataRow dr;
-        private System.Collections.Generic.List<MySql.Data.MySqlClient.MySqlParameter> parameters;
+        private List<MySqlParameter> parameters;
     }
         
     

@@ -1,3 +1,4 @@
+using System;
 using System.Collections.Generic;
 using System.IO;
 using System.Linq;
@@ -102,11 +103,11 @@ namespace ResourceTools.Tests
                 System.Windows.Forms.Timer timer = new System.Windows.Forms.Timer { Interval = 3000 };
                 timer.Tick += (s, e) => ((Form)loading).Close();
                 timer.Start();
-                System.DateTime start = System.DateTime.Now;
+                DateTime start = DateTime.Now;
                 loading.ShowDialog();
                 timer.Dispose();
 
-                Assert.True(System.DateTime.Now - start < System.TimeSpan.FromSeconds(2));
+                Assert.True(DateTime.Now - start < TimeSpan.FromSeconds(2));
             }
         }
 
