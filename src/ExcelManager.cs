@@ -561,7 +561,7 @@ namespace ResourceTools
             if (dict.Count == 0)
             {
 
-                var dataTable = helper.ExecteDataTable(string.Format("SELECT * FROM `{0}`", EscapeIdentifier(info.VersionInfo.TableName)));
+                var dataTable = helper.ExecuteDataTable(string.Format("SELECT * FROM `{0}`", EscapeIdentifier(info.VersionInfo.TableName)));
 
                 if (dataTable.Rows.Count > 0)
                 {
@@ -601,7 +601,7 @@ namespace ResourceTools
                         return false;
                     }
 
-                    dataTable = helper.ExecteDataTable(string.Format("SELECT * FROM `{0}`", EscapeIdentifier(info.Name)));
+                    dataTable = helper.ExecuteDataTable(string.Format("SELECT * FROM `{0}`", EscapeIdentifier(info.Name)));
                 }
                 else
                 {
@@ -917,7 +917,7 @@ namespace ResourceTools
                     DataTable dataTable;
                     if (m_basicConfig.IsDatabase)
                     {
-                        dataTable = helper.ExecteDataTable(string.Format("SELECT * FROM `{0}`", EscapeIdentifier(info.Name)));
+                        dataTable = helper.ExecuteDataTable(string.Format("SELECT * FROM `{0}`", EscapeIdentifier(info.Name)));
                     }
                     else
                     {

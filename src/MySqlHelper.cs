@@ -61,7 +61,7 @@ namespace ResourceTools
         /// </summary>
         /// <param name="commandText"></param>
         /// <returns></returns>
-        public DataTable ExecteDataTable(string commandText)
+        public DataTable ExecuteDataTable(string commandText)
         {
             MySqlDataAdapter adapter = new MySqlDataAdapter(commandText, m_conn);
             DataTable dt = new DataTable();

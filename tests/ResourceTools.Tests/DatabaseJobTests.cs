@@ -42,7 +42,7 @@ namespace ResourceTools.Tests
         {
             using (MySqlHelper helper = MySqlHelper.Create(TestEnv.Db()))
             {
-                return helper.ExecteDataTable(sql);
+                return helper.ExecuteDataTable(sql);
             }
         }
 
