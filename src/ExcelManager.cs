@@ -47,7 +47,7 @@ namespace ResourceTools
         public ExcelManager()
         {
             m_basicConfig = ConfigManager.GetMe().GetConfig(ConfigType.Basic) as BasicConfig;
-            if (m_basicConfig.FilterSheets == null || m_basicConfig.FilterSheets.Count == 0 || m_basicConfig.FilterSheets == null) {
+            if (m_basicConfig.FilterSheets == null || m_basicConfig.FilterSheets.Count == 0) {
                 m_basicConfig.FilterSheets =new List<string> { "changelog", "说明" };
                 m_basicConfig.Save();
             }
@@ -262,7 +262,7 @@ namespace ResourceTools
                 // of the table, even if it has a type or data.
                 for (short i = 0; i < rowTwo.LastCellNum; i++)
                 {
-                    var cellNull = rowOne.GetCell(i);
+                    var cellKey = rowOne.GetCell(i);
                     var cellName = rowTwo.GetCell(i);
                     var cellType = rowThree.GetCell(i);
                     var cellExp = rowFive.GetCell(i);
@@ -316,7 +316,7 @@ namespace ResourceTools
                     else
                     {
                         column.DataType = typeof(int);
-                        column.DefaultValue = (int)0;
+                        column.DefaultValue = 0;
 
                         info.AddDataFieldType(columnName, "int", 0);
                     }
@@ -336,14 +336,14 @@ namespace ResourceTools
                     // The key flag is a text cell starting with "1" or a number that rounds to 1.
                     // Only one column may carry it, and a second flagged column rejects the whole
                     // sheet.
-                    if (cellNull != null && (cellNull.CellType == CellType.String || cellNull.CellType == CellType.Numeric))
+                    if (cellKey != null && (cellKey.CellType == CellType.String || cellKey.CellType == CellType.Numeric))
                     {
                         var isPK = false;
-                        if (cellNull.CellType == CellType.String && cellNull.StringCellValue.Trim().StartsWith("1"))
+                        if (cellKey.CellType == CellType.String && cellKey.StringCellValue.Trim().StartsWith("1"))
                         {
                             isPK = true;
                         }
-                        else if (cellNull.CellType == CellType.Numeric && Convert.ToInt32(cellNull.NumericCellValue) == 1)
+                        else if (cellKey.CellType == CellType.Numeric && Convert.ToInt32(cellKey.NumericCellValue) == 1)
                         {
                             isPK = true;
                         }
@@ -801,27 +801,27 @@ namespace ResourceTools
                 MemoryStream memoryStream = new MemoryStream();
                 foreach (var path in resPaths)
                 {
-                    string tablename = Path.GetFileName(path);
-                    string tablename_1 = Path.GetFileNameWithoutExtension(tablename);
-                    if (!whiteList.Contains(tablename_1))
+                    string fileName = Path.GetFileName(path);
+                    string tableName = Path.GetFileNameWithoutExtension(fileName);
+                    if (!whiteList.Contains(tableName))
                     {
-                        log.InfoFormat("{0}不在前端表名单中，不参与合并", tablename_1);
+                        log.InfoFormat("{0}不在前端表名单中，不参与合并", tableName);
                         continue;
                     }
                     // Matched names are removed, so whatever is left afterwards are listed tables
                     // with no .res file.
-                    whiteList.Remove(tablename_1);
+                    whiteList.Remove(tableName);
 
                     var fileStream = new FileStream(path, FileMode.Open);
                     var length = (int)(fileStream.Length);
                     var data = new byte[length];
                     fileStream.Read(data, 0, length);
                     fileStream.Close();
-                    log.InfoFormat("开始读入res文件【{0}】,数据长度【{1}】", tablename, length);
+                    log.InfoFormat("开始读入res文件【{0}】,数据长度【{1}】", fileName, length);
                     //写入数据
                     {
                         //写入表名
-                        byte[] bytes = Encoding.UTF8.GetBytes(tablename);
+                        byte[] bytes = Encoding.UTF8.GetBytes(fileName);
                         byte[] length_bytes = BitConverter.GetBytes(bytes.Length).Reverse().ToArray();
                         memoryStream.Write(length_bytes, 0, 4);
                         memoryStream.Write(bytes, 0, bytes.Length);
@@ -1102,8 +1102,8 @@ namespace ResourceTools
                     {
                         foreach (DataColumn col in table.Columns)
                         {
-                            String sha1S = EncryptUtil.GetSha1String(col.ColumnName + m_basicConfig.DisorderSeed, false);
-                            sortDic.Add(sha1S.GetHashCode(), col.ColumnName);
+                            String hash = EncryptUtil.GetSha1String(col.ColumnName + m_basicConfig.DisorderSeed, false);
+                            sortDic.Add(hash.GetHashCode(), col.ColumnName);
                         }
                         break;
                     }
@@ -1111,8 +1111,8 @@ namespace ResourceTools
                     {
                         foreach (DataColumn col in table.Columns)
                         {
-                            String sha1S = EncryptUtil.GetMD5String(col.ColumnName + m_basicConfig.DisorderSeed, false);
-                            sortDic.Add(sha1S.GetHashCode(), col.ColumnName);
+                            String hash = EncryptUtil.GetMD5String(col.ColumnName + m_basicConfig.DisorderSeed, false);
+                            sortDic.Add(hash.GetHashCode(), col.ColumnName);
                         }
                         break;
                     }
