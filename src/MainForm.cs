@@ -490,8 +490,6 @@ namespace ResourceTools
 
             if (C_CheckList_Table.CheckedItems.Count > 0)
             {
-                ThreadStart vThreadStart = null;
-
                 StringBuilder vSheetNames = new StringBuilder();
                 List<ExcelSheetInfo> vSheets = new List<ExcelSheetInfo>();
 
@@ -520,67 +518,64 @@ namespace ResourceTools
                         {
                             log.Info("============================================");
                             log.Info("开始生成表结构。");
-                            if (vThreadStart == null)
+                            ThreadStart vThreadStart = new ThreadStart(delegate()
                             {
-                                vThreadStart = new ThreadStart(delegate()
-                                {
-                                    int successCount = 0;
+                                int successCount = 0;
 
-                                    new Action(() =>
+                                new Action(() =>
+                                        {
+                                            // If no helper can be created, the delegate returns
+                                            // immediately. The completion callback still closes
+                                            // the loading form, and every sheet then counts as
+                                            // failed.
+                                            MySqlHelper helper = MySqlHelper.Create(dbInfo);
+
+                                            if (helper == null)
                                             {
-                                                // If no helper can be created, the delegate returns
-                                                // immediately. The completion callback still closes
-                                                // the loading form, and every sheet then counts as
-                                                // failed.
-                                                MySqlHelper helper = MySqlHelper.Create(dbInfo);
+                                                return;
+                                            }
 
-                                                if (helper == null)
+                                            for (int i = 0; i < vSheets.Count; i++)
+                                            {
+                                                ExcelSheetInfo vSheetInfo = vSheets[i];
+                                                if (vSheetInfo != null)
                                                 {
-                                                    return;
-                                                }
-
-                                                for (int i = 0; i < vSheets.Count; i++)
-                                                {
-                                                    ExcelSheetInfo vSheetInfo = vSheets[i];
-                                                    if (vSheetInfo != null)
+                                                    try
                                                     {
-                                                        try
-                                                        {
-                                                            ResourceTools.Template.MySqlCreateTable vTemplate = new Template.MySqlCreateTable(vSheetInfo);
-                                                            string sql = vTemplate.TransformText();
-                                                            helper.ExecuteNonQuery(sql);
+                                                        ResourceTools.Template.MySqlCreateTable vTemplate = new Template.MySqlCreateTable(vSheetInfo);
+                                                        string sql = vTemplate.TransformText();
+                                                        helper.ExecuteNonQuery(sql);
 
-                                                            log.InfoFormat("【{0}】表结构生成完毕。", vSheetInfo.Name);
-                                                            successCount++;
-                                                        }
-                                                        catch (Exception ex)
-                                                        {
-                                                            log.FatalFormat("【{0}】表结构生成失败！", vSheetInfo.Name);
-                                                            log.Error(ex.Message);
-                                                        }
+                                                        log.InfoFormat("【{0}】表结构生成完毕。", vSheetInfo.Name);
+                                                        successCount++;
+                                                    }
+                                                    catch (Exception ex)
+                                                    {
+                                                        log.FatalFormat("【{0}】表结构生成失败！", vSheetInfo.Name);
+                                                        log.Error(ex.Message);
                                                     }
                                                 }
+                                            }
 
-                                                helper.Dispose();
-                                            }).BeginInvoke((IAsyncResult ar) =>
-                                            {
-                                                this.Invoke(new MethodInvoker(() =>
-                                            {
-                                                m_frmLoading.Close();
-                                            }));
-                                            }, null);
+                                            helper.Dispose();
+                                        }).BeginInvoke((IAsyncResult ar) =>
+                                        {
+                                            this.Invoke(new MethodInvoker(() =>
+                                        {
+                                            m_frmLoading.Close();
+                                        }));
+                                        }, null);
 
-                                    this.Invoke(new MethodInvoker(() =>
-                                    {
-                                        m_frmLoading.ShowDialog(this);
-                                    }));
+                                this.Invoke(new MethodInvoker(() =>
+                                {
+                                    m_frmLoading.ShowDialog(this);
+                                }));
 
-                                    // This runs after the modal loading form closes, which is when
-                                    // the create delegate has finished, so successCount is
-                                    // complete.
-                                    log.InfoFormat("表结构生成完毕，选择 {0} 张表，成功 {1} 张表，失败 {2} 张表。", vSheets.Count, successCount, (vSheets.Count - successCount));
-                                });
-                            }
+                                // This runs after the modal loading form closes, which is when
+                                // the create delegate has finished, so successCount is
+                                // complete.
+                                log.InfoFormat("表结构生成完毕，选择 {0} 张表，成功 {1} 张表，失败 {2} 张表。", vSheets.Count, successCount, (vSheets.Count - successCount));
+                            });
 
                             new Thread(vThreadStart).Start();
 
@@ -676,7 +671,7 @@ namespace ResourceTools
                                 // This dictionary mirrors the version table. It is updated in
                                 // memory alongside each UPDATE or INSERT so that a sheet appearing
                                 // twice in vSheets takes the UPDATE branch the second time.
-                                Dictionary<string, int> m_versions = ExcelManager.GetMe().GetVersions();
+                                Dictionary<string, int> versions = ExcelManager.GetMe().GetVersions();
 
                                 for (int i = 0; i < vSheets.Count; i++)
                                 {
@@ -694,12 +689,12 @@ namespace ResourceTools
                                         try
                                         {
                                             //增加或更新版本信息
-                                            if (m_versions.ContainsKey(vSheetInfo.Name))
+                                            if (versions.ContainsKey(vSheetInfo.Name))
                                             {
                                                 // Remove followed by Add replaces the stored
                                                 // value for this sheet name.
-                                                m_versions.Remove(vSheetInfo.Name);
-                                                m_versions.Add(vSheetInfo.Name, version);
+                                                versions.Remove(vSheetInfo.Name);
+                                                versions.Add(vSheetInfo.Name, version);
 
                                                 // The table and field names come from the
                                                 // selected DatabaseInfo, and the sheet name is
@@ -710,7 +705,7 @@ namespace ResourceTools
                                             }
                                             else
                                             {
-                                                m_versions.Add(vSheetInfo.Name, version);
+                                                versions.Add(vSheetInfo.Name, version);
                                                 // This INSERT lists no columns. It relies on
                                                 // the version table having exactly three columns
                                                 // in the order name, integer version, text.
@@ -756,11 +751,11 @@ namespace ResourceTools
                                                     // The affected-row count is cross-checked against
                                                     // the actual table row count. A mismatch is logged
                                                     // as an error but is not counted in failedCount.
-                                                    int vRowsInDatebase = Convert.ToInt32(helper.ExecuteScalar(string.Format("SELECT COUNT(*) FROM `{0}`", EscapeSqlIdentifier(vSheetInfo.Name))));
+                                                    int vRowsInDatabase = Convert.ToInt32(helper.ExecuteScalar(string.Format("SELECT COUNT(*) FROM `{0}`", EscapeSqlIdentifier(vSheetInfo.Name))));
                                                     sw.Stop();
-                                                    if (vRowsInDatebase != vRowsEffect)
+                                                    if (vRowsInDatabase != vRowsEffect)
                                                     {
-                                                        log.ErrorFormat("【{0}】表数据导入完毕，共{1}条，成功{2}条，失败{3}条，数据库表中数据{4}条，用时：{5}ms。", vSheetInfo.Name, vRows, vRowsEffect, (vRows - vRowsEffect), vRowsInDatebase, sw.Elapsed.TotalMilliseconds);
+                                                        log.ErrorFormat("【{0}】表数据导入完毕，共{1}条，成功{2}条，失败{3}条，数据库表中数据{4}条，用时：{5}ms。", vSheetInfo.Name, vRows, vRowsEffect, (vRows - vRowsEffect), vRowsInDatabase, sw.Elapsed.TotalMilliseconds);
                                                     }
                                                     else
                                                     {
@@ -984,8 +979,8 @@ namespace ResourceTools
 
                 if (vSheetInfos.Count > 0)
                 {
-                    frmJavaDataGenerate asDataCreateFrm = new frmJavaDataGenerate(vSheetInfos);
-                    if (asDataCreateFrm.ShowDialog() == DialogResult.OK)
+                    frmJavaDataGenerate javaDataCreateFrm = new frmJavaDataGenerate(vSheetInfos);
+                    if (javaDataCreateFrm.ShowDialog() == DialogResult.OK)
                     {
                         log.Info("Data Java 文件生成完毕！");
                     }
@@ -1096,45 +1091,40 @@ namespace ResourceTools
 
         private void C_MainMenu_Scheme_MergeAllRes_Click(object sender, EventArgs e)
         {
-            ThreadStart vThreadStart = null;
-
             if (MessageBox.Show(string.Format("是否要将目录下的所有前端资源(合并成一个mres)?此操作会覆盖原有数据。\r\n\r\n"), "询问", MessageBoxButtons.YesNo) == System.Windows.Forms.DialogResult.Yes)
             {
                 log.Info("============================================");
                 log.Info("开始合并前端res文件。");
 
-                if (vThreadStart == null)
+                ThreadStart vThreadStart = new ThreadStart(delegate()
                 {
-                    vThreadStart = new ThreadStart(delegate()
+                    bool success = false;
+                    // false means the merged file is written uncompressed. The compress
+                    // command calls the same method with true.
+                    new Action(() => { success = ExcelManager.GetMe().CreateSingleChunkByAllRes(false); }).BeginInvoke((IAsyncResult ar) =>
                     {
-                        bool success = false;
-                        // false means the merged file is written uncompressed. The compress
-                        // command calls the same method with true.
-                        new Action(() => { success = ExcelManager.GetMe().CreateSingleChunkByAllRes(false); }).BeginInvoke((IAsyncResult ar) =>
-                        {
-                            this.Invoke(new MethodInvoker(() =>
-                            {
-                                m_frmLoading.Close();
-                            }));
-                        }, null);
-
                         this.Invoke(new MethodInvoker(() =>
-                            {
-                                m_frmLoading.ShowDialog(this);
-                            }));
-
-                        log.Info("============================================");
-
-                        if (!success)
                         {
-                            log.InfoFormat("合并res资源文件操作失败!!!");
-                        }
-                        else
+                            m_frmLoading.Close();
+                        }));
+                    }, null);
+
+                    this.Invoke(new MethodInvoker(() =>
                         {
-                            log.InfoFormat("合并res资源文件操作成功!!!");
-                        }
-                    });
-                }
+                            m_frmLoading.ShowDialog(this);
+                        }));
+
+                    log.Info("============================================");
+
+                    if (!success)
+                    {
+                        log.InfoFormat("合并res资源文件操作失败!!!");
+                    }
+                    else
+                    {
+                        log.InfoFormat("合并res资源文件操作成功!!!");
+                    }
+                });
 
                 new Thread(vThreadStart).Start();
             }
@@ -1142,43 +1132,38 @@ namespace ResourceTools
 
         private void C_MainMenu_Scheme_MergeAllRes_Compress_Click(object sender, EventArgs e)
         {
-            ThreadStart vThreadStart = null;
-
             if (MessageBox.Show(string.Format("是否要将目录下的所有前端资源(合并成一个mres并压缩)?此操作会覆盖原有数据。\r\n\r\n"), "询问", MessageBoxButtons.YesNo) == System.Windows.Forms.DialogResult.Yes)
             {
                 log.Info("============================================");
                 log.Info("开始合并前端res文件。");
 
-                if (vThreadStart == null)
+                ThreadStart vThreadStart = new ThreadStart(delegate()
                 {
-                    vThreadStart = new ThreadStart(delegate()
+                    bool success = false;
+                    new Action(() => { success = ExcelManager.GetMe().CreateSingleChunkByAllRes(true); }).BeginInvoke((IAsyncResult ar) =>
                     {
-                        bool success = false;
-                        new Action(() => { success = ExcelManager.GetMe().CreateSingleChunkByAllRes(true); }).BeginInvoke((IAsyncResult ar) =>
-                        {
-                            this.Invoke(new MethodInvoker(() =>
-                            {
-                                m_frmLoading.Close();
-                            }));
-                        }, null);
-
                         this.Invoke(new MethodInvoker(() =>
                         {
-                            m_frmLoading.ShowDialog(this);
+                            m_frmLoading.Close();
                         }));
+                    }, null);
 
-                        log.Info("============================================");
+                    this.Invoke(new MethodInvoker(() =>
+                    {
+                        m_frmLoading.ShowDialog(this);
+                    }));
 
-                        if (!success)
-                        {
-                            log.InfoFormat("合并res资源文件操作失败!!!");
-                        }
-                        else
-                        {
-                            log.InfoFormat("合并res资源文件操作成功!!!");
-                        }
-                    });
-                }
+                    log.Info("============================================");
+
+                    if (!success)
+                    {
+                        log.InfoFormat("合并res资源文件操作失败!!!");
+                    }
+                    else
+                    {
+                        log.InfoFormat("合并res资源文件操作成功!!!");
+                    }
+                });
 
                 new Thread(vThreadStart).Start();
             }
