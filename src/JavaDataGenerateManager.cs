@@ -23,10 +23,10 @@ namespace ResourceTools
         /// the text between each pair from the existing file into the regenerated one, so the
         /// template and the existing file must spell them identically.
         /// </summary>
-        public const string CUSTOM_FLAG0_START = "//customImport";
-        public const string CUSTOM_FLAG0_END = "//end customImport";
-        public const string CUSTOM_FLAG1_START = "//customMethod";
-        public const string CUSTOM_FLAG1_END = "//end customMethod";
+        public const string CUSTOM_IMPORT_START = "//customImport";
+        public const string CUSTOM_IMPORT_END = "//end customImport";
+        public const string CUSTOM_METHOD_START = "//customMethod";
+        public const string CUSTOM_METHOD_END = "//end customMethod";
 
         private ILog log = LogManager.GetLogger(typeof(JavaDataGenerateInfo));
         private List<ExcelSheetInfo> m_sheetList;
@@ -158,7 +158,7 @@ namespace ResourceTools
                         }
                         else
                         {
-                            settingsNode = (XmlNode)CreateDatabaseSettings();
+                            settingsNode = CreateDatabaseSettings();
                             if (emNode != null)
                             {
                                 dbConfigNode.InsertBefore(settingsNode, emNode);
@@ -188,31 +188,31 @@ namespace ResourceTools
                                 XmlElement dataSource = (XmlElement)targetEmNode.SelectSingleNode("dataSource");
                                 if (dataSource != null)
                                 {
-                                    XmlElement urlProError = (XmlElement)dataSource.SelectSingleNode("property[@name='url']");
+                                    XmlElement urlProperty = (XmlElement)dataSource.SelectSingleNode("property[@name='url']");
                                     string url = string.Format("jdbc:mysql://{0}:{1}/{2}?autoReconnect=true",
                                         m_genInfo.DatabaseConfig.IPAddress,
                                         m_genInfo.DatabaseConfig.Port,
                                         m_genInfo.DatabaseConfig.Database);
                                     // Only properties that already exist are updated; a missing
                                     // url, username or password element is not added.
-                                    if (urlProError != null && !urlProError.GetAttribute("value").Equals(url))
+                                    if (urlProperty != null && !urlProperty.GetAttribute("value").Equals(url))
                                     {
                                         log.Info("修改数据库连接信息。");
-                                        urlProError.SetAttribute("value", url);
+                                        urlProperty.SetAttribute("value", url);
                                     }
 
-                                    XmlElement usernameProError = (XmlElement)dataSource.SelectSingleNode("property[@name='username']");
-                                    if (usernameProError != null && !usernameProError.GetAttribute("value").Equals(m_genInfo.DatabaseConfig.Username))
+                                    XmlElement usernameProperty = (XmlElement)dataSource.SelectSingleNode("property[@name='username']");
+                                    if (usernameProperty != null && !usernameProperty.GetAttribute("value").Equals(m_genInfo.DatabaseConfig.Username))
                                     {
                                         log.Info("修改数据库连接账号。");
-                                        usernameProError.SetAttribute("value", m_genInfo.DatabaseConfig.Username);
+                                        usernameProperty.SetAttribute("value", m_genInfo.DatabaseConfig.Username);
                                     }
 
-                                    XmlElement pwdProError = (XmlElement)dataSource.SelectSingleNode("property[@name='password']");
-                                    if (pwdProError != null && !pwdProError.GetAttribute("value").Equals(m_genInfo.DatabaseConfig.Password))
+                                    XmlElement passwordProperty = (XmlElement)dataSource.SelectSingleNode("property[@name='password']");
+                                    if (passwordProperty != null && !passwordProperty.GetAttribute("value").Equals(m_genInfo.DatabaseConfig.Password))
                                     {
                                         log.Info("修改数据库连接密码。");
-                                        pwdProError.SetAttribute("value", m_genInfo.DatabaseConfig.Password);
+                                        passwordProperty.SetAttribute("value", m_genInfo.DatabaseConfig.Password);
                                     }
                                 }
                                 else
@@ -507,11 +507,11 @@ namespace ResourceTools
 
                 //将大写的数据表单名首字母小写
                 Dictionary<string, string> classItem = new Dictionary<string, string>();
-                foreach (string className1 in m_classList)
+                foreach (string mappedClassName in m_classList)
                 {
                     // A table name registered twice (for example with different case in two mapper
                     // entries that map to the same key) makes Add throw.
-                    classItem.Add(StringUtil.ToTitleCase(className1, false), StringUtil.ToTitleCase(className1));
+                    classItem.Add(StringUtil.ToTitleCase(mappedClassName, false), StringUtil.ToTitleCase(mappedClassName));
                 }
 
                 dic.Add("ClassItem", classItem);
@@ -681,41 +681,41 @@ namespace ResourceTools
             if (File.Exists(filePath))
             {
                 //存在自定义标记代码
-                if (textValue.Contains(CUSTOM_FLAG0_START) || textValue.Contains(CUSTOM_FLAG1_START))
+                if (textValue.Contains(CUSTOM_IMPORT_START) || textValue.Contains(CUSTOM_METHOD_START))
                 {
                     using (StreamReader reader = new StreamReader(filePath))
                     {
                         string readInText = reader.ReadToEnd();//全部内容
 
                         //当存在自定义标记需要替换
-                        int startTag1 = textValue.IndexOf(CUSTOM_FLAG0_START);
-                        int endTag1 = textValue.IndexOf(CUSTOM_FLAG0_END);
+                        int importTagStart = textValue.IndexOf(CUSTOM_IMPORT_START);
+                        int importTagEnd = textValue.IndexOf(CUSTOM_IMPORT_END);
 
-                        int startCodePos1 = readInText.IndexOf(CUSTOM_FLAG0_START);
-                        int endCodePos1 = readInText.IndexOf(CUSTOM_FLAG0_END);
+                        int importCodeStart = readInText.IndexOf(CUSTOM_IMPORT_START);
+                        int importCodeEnd = readInText.IndexOf(CUSTOM_IMPORT_END);
 
                         // The check is > 0 rather than >= 0, so a marker at the very start of the
                         // existing file is treated as missing and that section is regenerated.
-                        if (startCodePos1 > 0 && endCodePos1 > 0)
+                        if (importCodeStart > 0 && importCodeEnd > 0)
                         {
-                            string oldCodeOfTag1 = readInText.Substring(startCodePos1, endCodePos1 + CUSTOM_FLAG0_END.Length - startCodePos1);//用于替换的源码
-                            string newCodeOfTag1 = textValue.Substring(startTag1, endTag1 + CUSTOM_FLAG0_END.Length - startTag1);//被覆盖的代码
+                            string oldImportCode = readInText.Substring(importCodeStart, importCodeEnd + CUSTOM_IMPORT_END.Length - importCodeStart);//用于替换的源码
+                            string newImportCode = textValue.Substring(importTagStart, importTagEnd + CUSTOM_IMPORT_END.Length - importTagStart);//被覆盖的代码
                             // Replace swaps every occurrence of the generated block; a template
                             // without the end marker after the start would make Substring throw.
-                            textValue = textValue.Replace(newCodeOfTag1, oldCodeOfTag1);
+                            textValue = textValue.Replace(newImportCode, oldImportCode);
                         }
 
-                        int startTag2 = textValue.IndexOf(CUSTOM_FLAG1_START);
-                        int endTag2 = textValue.IndexOf(CUSTOM_FLAG1_END);
+                        int methodTagStart = textValue.IndexOf(CUSTOM_METHOD_START);
+                        int methodTagEnd = textValue.IndexOf(CUSTOM_METHOD_END);
 
-                        int startCodePos = readInText.IndexOf(CUSTOM_FLAG1_START);
-                        int endCodePos = readInText.IndexOf(CUSTOM_FLAG1_END);
+                        int methodCodeStart = readInText.IndexOf(CUSTOM_METHOD_START);
+                        int methodCodeEnd = readInText.IndexOf(CUSTOM_METHOD_END);
 
-                        if (startCodePos > 0 && endCodePos > 0)
+                        if (methodCodeStart > 0 && methodCodeEnd > 0)
                         {
-                            string oldCode = readInText.Substring(startCodePos, endCodePos + CUSTOM_FLAG1_END.Length - startCodePos);//用于替换的源码
-                            string newCode = textValue.Substring(startTag2, endTag2 + CUSTOM_FLAG1_END.Length - startTag2);//被覆盖的代码
-                            textValue = textValue.Replace(newCode, oldCode);
+                            string oldMethodCode = readInText.Substring(methodCodeStart, methodCodeEnd + CUSTOM_METHOD_END.Length - methodCodeStart);//用于替换的源码
+                            string newMethodCode = textValue.Substring(methodTagStart, methodTagEnd + CUSTOM_METHOD_END.Length - methodTagStart);//被覆盖的代码
+                            textValue = textValue.Replace(newMethodCode, oldMethodCode);
                         }
 
                     }
