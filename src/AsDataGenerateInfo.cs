@@ -15,7 +15,7 @@ namespace ResourceTools
         public string Caption { get; set; }
 
         /// <summary>
-        /// java项目文件夹
+        /// As项目文件夹
         /// </summary>
         [XmlElement("folder")]
         public string AsFolder { get; set; }

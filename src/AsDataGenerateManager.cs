@@ -88,8 +88,8 @@ namespace ResourceTools
                     }
                     parameter.Add("ImportList", definedList);
 
-                    AsDataBeanTemplate copy = new AsDataBeanTemplate();
-                    copy.SetParameter(parameter);
+                    AsDataBeanTemplate beanTemplate = new AsDataBeanTemplate();
+                    beanTemplate.SetParameter(parameter);
                     // 数据乱序操作
                     if (m_basicConfig.IsDisorder || sheet.IsDisorder)
                     {
@@ -99,9 +99,9 @@ namespace ResourceTools
                         }
                         ExcelManager.GetMe().DisorderDataTable(worksheetData, sheet.Version);
                     }
-                    copy.ParseDataField(worksheetData);
+                    beanTemplate.ParseDataField(worksheetData);
 
-                    string textValue = copy.TransformText();
+                    string textValue = beanTemplate.TransformText();
                     // The package dots become folders, for example "game.data" with table "item"
                     // writes to game\\data\\bean\\Item.as under the src folder.
                     SaveFile(m_genInfo.BasicPackage.Replace('.', '\\') + "\\bean\\", className + ".as", textValue);
@@ -134,11 +134,11 @@ namespace ResourceTools
                     }
                     parameter.Add("ImportList", definedList);
 
-                    AsDataContainerTemplate copy = new AsDataContainerTemplate();
-                    copy.SetParameter(parameter);
-                    copy.ParseDataField(sheet.DataTable);
+                    AsDataContainerTemplate containerTemplate = new AsDataContainerTemplate();
+                    containerTemplate.SetParameter(parameter);
+                    containerTemplate.ParseDataField(sheet.DataTable);
 
-                    string textValue = copy.TransformText();
+                    string textValue = containerTemplate.TransformText();
                     // The Container suffix keeps these files apart from the bean files of the same
                     // table.
                     SaveFile(m_genInfo.BasicPackage.Replace('.', '\\') + "\\container\\", className + "Container.as", textValue);
@@ -156,13 +156,13 @@ namespace ResourceTools
             log.DebugFormat("==========={0}===============\r\n{1}", fileName, textValue);
 
             basicFolder = m_directory + basicFolder;
-            string javaFileName = basicFolder + fileName;
+            string filePath = basicFolder + fileName;
             if (!Directory.Exists(basicFolder))
             {
                 Directory.CreateDirectory(basicFolder);
             }
             // Writes UTF-8 without a byte order mark and overwrites any existing file.
-            using (StreamWriter writer = new StreamWriter(javaFileName, false, new UTF8Encoding(false)))
+            using (StreamWriter writer = new StreamWriter(filePath, false, new UTF8Encoding(false)))
             {
                 writer.Write(textValue);
             }
