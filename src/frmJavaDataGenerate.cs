@@ -154,7 +154,7 @@ namespace ResourceTools
                 {
                     m_info.DatabaseConfig.Port = 3306;
                 }
-                C_Numeric_Data__Port.Value = m_info.DatabaseConfig.Port;
+                C_Numeric_Data_Port.Value = m_info.DatabaseConfig.Port;
 
                 C_TextBox_Data_DataName.Text = m_info.DatabaseConfig.Database;
                 C_TextBox_Data_Username.Text = m_info.DatabaseConfig.Username;
@@ -244,7 +244,7 @@ namespace ResourceTools
                 m_info.IsOverlap = C_CheckBox_Overlap.Checked;
 
                 m_info.DatabaseConfig.IPAddress = C_TextBox_Data_Address.Text;
-                m_info.DatabaseConfig.Port = (int)C_Numeric_Data__Port.Value;
+                m_info.DatabaseConfig.Port = (int)C_Numeric_Data_Port.Value;
                 m_info.DatabaseConfig.Database = C_TextBox_Data_DataName.Text;
                 m_info.DatabaseConfig.Username = C_TextBox_Data_Username.Text;
                 m_info.DatabaseConfig.Password = C_TextBox_Data_Password.Text;
@@ -488,7 +488,7 @@ namespace ResourceTools
         private CheckBox C_CheckBox_Container;
         private Button C_Button_Generate;
         private Button C_Button_Cancel;
-        private NumericUpDown C_Numeric_Data__Port;
+        private NumericUpDown C_Numeric_Data_Port;
         private Button C_Button_Save;
         private GroupBox C_GroupBox_Config;
         private ComboBox C_ComboBox_Config;
@@ -524,7 +524,7 @@ namespace ResourceTools
             this.label11 = new Label();
             this.label1 = new Label();
             this.C_GroupBox_Data = new GroupBox();
-            this.C_Numeric_Data__Port = new NumericUpDown();
+            this.C_Numeric_Data_Port = new NumericUpDown();
             this.C_TextBox_Data_Password = new TextBox();
             this.C_TextBox_Data_Username = new TextBox();
             this.C_TextBox_Data_DataName = new TextBox();
@@ -552,7 +552,7 @@ namespace ResourceTools
             this.label8 = new Label();
             this.C_GroupBox_Basic.SuspendLayout();
             this.C_GroupBox_Data.SuspendLayout();
-            ((ISupportInitialize)(this.C_Numeric_Data__Port)).BeginInit();
+            ((ISupportInitialize)(this.C_Numeric_Data_Port)).BeginInit();
             this.C_GroupBox_Generate.SuspendLayout();
             this.tableLayoutPanel1.SuspendLayout();
             this.C_GroupBox_Config.SuspendLayout();
@@ -671,7 +671,7 @@ namespace ResourceTools
             // 
             // C_GroupBox_Data
             // 
-            this.C_GroupBox_Data.Controls.Add(this.C_Numeric_Data__Port);
+            this.C_GroupBox_Data.Controls.Add(this.C_Numeric_Data_Port);
             this.C_GroupBox_Data.Controls.Add(this.C_TextBox_Data_Password);
             this.C_GroupBox_Data.Controls.Add(this.C_TextBox_Data_Username);
             this.C_GroupBox_Data.Controls.Add(this.C_TextBox_Data_DataName);
@@ -688,15 +688,15 @@ namespace ResourceTools
             this.C_GroupBox_Data.TabStop = false;
             this.C_GroupBox_Data.Text = "数据库基本设置";
             // 
-            // C_Numeric_Data__Port
+            // C_Numeric_Data_Port
             // 
-            this.C_Numeric_Data__Port.Location = new Point(308, 20);
-            this.C_Numeric_Data__Port.Maximum = new decimal(new int[] { 65535, 0, 0, 0 });
-            this.C_Numeric_Data__Port.Minimum = new decimal(new int[] { 1, 0, 0, 0 });
-            this.C_Numeric_Data__Port.Name = "C_Numeric_Data__Port";
-            this.C_Numeric_Data__Port.Size = new Size(62, 21);
-            this.C_Numeric_Data__Port.TabIndex = 2;
-            this.C_Numeric_Data__Port.Value = new decimal(new int[] { 3306, 0, 0, 0 });
+            this.C_Numeric_Data_Port.Location = new Point(308, 20);
+            this.C_Numeric_Data_Port.Maximum = new decimal(new int[] { 65535, 0, 0, 0 });
+            this.C_Numeric_Data_Port.Minimum = new decimal(new int[] { 1, 0, 0, 0 });
+            this.C_Numeric_Data_Port.Name = "C_Numeric_Data_Port";
+            this.C_Numeric_Data_Port.Size = new Size(62, 21);
+            this.C_Numeric_Data_Port.TabIndex = 2;
+            this.C_Numeric_Data_Port.Value = new decimal(new int[] { 3306, 0, 0, 0 });
             // 
             // C_TextBox_Data_Password
             // 
@@ -983,7 +983,7 @@ namespace ResourceTools
             this.C_GroupBox_Basic.PerformLayout();
             this.C_GroupBox_Data.ResumeLayout(false);
             this.C_GroupBox_Data.PerformLayout();
-            ((ISupportInitialize)(this.C_Numeric_Data__Port)).EndInit();
+            ((ISupportInitialize)(this.C_Numeric_Data_Port)).EndInit();
             this.C_GroupBox_Generate.ResumeLayout(false);
             this.tableLayoutPanel1.ResumeLayout(false);
             this.tableLayoutPanel1.PerformLayout();
