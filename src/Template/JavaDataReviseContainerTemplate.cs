@@ -8,7 +8,7 @@ namespace ResourceTools.Template {
             
             #line 4 "D:\Wokspace\GIT\ResouceTools\Tools\ResourceTools.cs\Template\JavaDataReviseContainerTemplate.tt"
  
-string bigPackage = item["BasicPackage"].ToString();
+string packageName = item["BasicPackage"].ToString();
 string className = item["ClassName"].ToString();
 string keyName = item["KeyName"].ToString();
 string customImport = item["CustomImport"].ToString();
@@ -20,7 +20,7 @@ string primaryKey = GetKeywordsExt((Type)item["PrimaryKeyType"]);
             this.Write("package ");
             
             #line 10 "D:\Wokspace\GIT\ResouceTools\Tools\ResourceTools.cs\Template\JavaDataReviseContainerTemplate.tt"
-            this.Write(this.ToStringHelper.ToStringWithCulture(bigPackage));
+            this.Write(this.ToStringHelper.ToStringWithCulture(packageName));
             
             #line default
             #line hidden
@@ -30,7 +30,7 @@ string primaryKey = GetKeywordsExt((Type)item["PrimaryKeyType"]);
                     "port ");
             
             #line 17 "D:\Wokspace\GIT\ResouceTools\Tools\ResourceTools.cs\Template\JavaDataReviseContainerTemplate.tt"
-            this.Write(this.ToStringHelper.ToStringWithCulture(bigPackage));
+            this.Write(this.ToStringHelper.ToStringWithCulture(packageName));
             
             #line default
             #line hidden
@@ -44,7 +44,7 @@ string primaryKey = GetKeywordsExt((Type)item["PrimaryKeyType"]);
             this.Write("Bean;\r\nimport ");
             
             #line 18 "D:\Wokspace\GIT\ResouceTools\Tools\ResourceTools.cs\Template\JavaDataReviseContainerTemplate.tt"
-            this.Write(this.ToStringHelper.ToStringWithCulture(bigPackage));
+            this.Write(this.ToStringHelper.ToStringWithCulture(packageName));
             
             #line default
             #line hidden
@@ -58,7 +58,7 @@ string primaryKey = GetKeywordsExt((Type)item["PrimaryKeyType"]);
             this.Write("ReviseBean;\r\nimport ");
             
             #line 19 "D:\Wokspace\GIT\ResouceTools\Tools\ResourceTools.cs\Template\JavaDataReviseContainerTemplate.tt"
-            this.Write(this.ToStringHelper.ToStringWithCulture(bigPackage));
+            this.Write(this.ToStringHelper.ToStringWithCulture(packageName));
             
             #line default
             #line hidden
@@ -72,7 +72,7 @@ string primaryKey = GetKeywordsExt((Type)item["PrimaryKeyType"]);
             this.Write("Dao;\r\nimport ");
             
             #line 20 "D:\Wokspace\GIT\ResouceTools\Tools\ResourceTools.cs\Template\JavaDataReviseContainerTemplate.tt"
-            this.Write(this.ToStringHelper.ToStringWithCulture(bigPackage));
+            this.Write(this.ToStringHelper.ToStringWithCulture(packageName));
             
             #line default
             #line hidden
